@@ -96,7 +96,7 @@ namespace Data
 							ProtoBuf.SubItemToken t4 = ProtoBuf.ProtoReader.StartSubItem(source0);
 							// Each element is read into a new object, never into an existing
 							// element of the old array.
-							StringForArray t2 = Read(null, source0);
+							StringForArray t2 = Read((StringForArray)null, source0);
 							ProtoBuf.ProtoReader.EndSubItem(t4, source0);
 							list_5.Add(t2);
 						}
@@ -142,7 +142,7 @@ namespace Data
 						{
 							List<AchievementElement> list_6 = list_62;
 							ProtoBuf.SubItemToken t5 = ProtoBuf.ProtoReader.StartSubItem(source0);
-							AchievementElement t6 = Read(null, source0);
+							AchievementElement t6 = Read((AchievementElement)null, source0);
 							ProtoBuf.ProtoReader.EndSubItem(t5, source0);
 							list_6.Add(t6);
 						}
@@ -392,7 +392,7 @@ namespace Data
 						{
 							List<StringForArray> list_7 = list_63;
 							ProtoBuf.SubItemToken t7 = ProtoBuf.ProtoReader.StartSubItem(source2);
-							StringForArray t8 = Read(null, source2);
+							StringForArray t8 = Read((StringForArray)null, source2);
 							ProtoBuf.ProtoReader.EndSubItem(t7, source2);
 							list_7.Add(t8);
 						}
@@ -834,7 +834,7 @@ namespace Data
 						{
 							List<KeyValue> list_8 = list_66;
 							ProtoBuf.SubItemToken t10 = ProtoBuf.ProtoReader.StartSubItem(source5);
-							KeyValue t11 = Read(null, source5);
+							KeyValue t11 = Read((KeyValue)null, source5);
 							ProtoBuf.ProtoReader.EndSubItem(t10, source5);
 							list_8.Add(t11);
 						}
@@ -1369,7 +1369,7 @@ namespace Data
 						{
 							List<DrawPoint> list_9 = list_67;
 							ProtoBuf.SubItemToken t12 = ProtoBuf.ProtoReader.StartSubItem(source10);
-							DrawPoint t13 = Read(null, source10);
+							DrawPoint t13 = Read((DrawPoint)null, source10);
 							ProtoBuf.ProtoReader.EndSubItem(t12, source10);
 							list_9.Add(t13);
 						}
@@ -1409,7 +1409,7 @@ namespace Data
 						{
 							List<DrawPoint> list_10 = list_68;
 							ProtoBuf.SubItemToken t14 = ProtoBuf.ProtoReader.StartSubItem(source10);
-							DrawPoint t15 = Read(null, source10);
+							DrawPoint t15 = Read((DrawPoint)null, source10);
 							ProtoBuf.ProtoReader.EndSubItem(t14, source10);
 							list_10.Add(t15);
 						}
@@ -1449,7 +1449,7 @@ namespace Data
 						{
 							List<HintData> list_11 = list_69;
 							ProtoBuf.SubItemToken t16 = ProtoBuf.ProtoReader.StartSubItem(source10);
-							HintData t17 = Read(null, source10);
+							HintData t17 = Read((HintData)null, source10);
 							ProtoBuf.ProtoReader.EndSubItem(t16, source10);
 							list_11.Add(t17);
 						}
@@ -1697,7 +1697,7 @@ namespace Data
 						{
 							List<Level> list_12 = list_612;
 							ProtoBuf.SubItemToken t18 = ProtoBuf.ProtoReader.StartSubItem(source11);
-							Level t19 = Read(null, source11);
+							Level t19 = Read((Level)null, source11);
 							ProtoBuf.ProtoReader.EndSubItem(t18, source11);
 							list_12.Add(t19);
 						}
@@ -1999,7 +1999,7 @@ namespace Data
 						{
 							List<Package> list_13 = list_613;
 							ProtoBuf.SubItemToken t20 = ProtoBuf.ProtoReader.StartSubItem(source13);
-							Package t21 = Read(null, source13);
+							Package t21 = Read((Package)null, source13);
 							ProtoBuf.ProtoReader.EndSubItem(t20, source13);
 							list_13.Add(t21);
 						}
@@ -2079,7 +2079,7 @@ namespace Data
 						{
 							List<StorePopupItem> list_14 = list_614;
 							ProtoBuf.SubItemToken t22 = ProtoBuf.ProtoReader.StartSubItem(source13);
-							StorePopupItem t23 = Read(null, source13);
+							StorePopupItem t23 = Read((StorePopupItem)null, source13);
 							ProtoBuf.ProtoReader.EndSubItem(t22, source13);
 							list_14.Add(t23);
 						}
@@ -2119,7 +2119,7 @@ namespace Data
 						{
 							List<EventNotification> list_15 = list_615;
 							ProtoBuf.SubItemToken t24 = ProtoBuf.ProtoReader.StartSubItem(source13);
-							EventNotification t25 = Read(null, source13);
+							EventNotification t25 = Read((EventNotification)null, source13);
 							ProtoBuf.ProtoReader.EndSubItem(t24, source13);
 							list_15.Add(t25);
 						}
@@ -2159,7 +2159,7 @@ namespace Data
 						{
 							List<DailyPuzzleCondition> list_16 = list_616;
 							ProtoBuf.SubItemToken t26 = ProtoBuf.ProtoReader.StartSubItem(source13);
-							DailyPuzzleCondition t27 = Read(null, source13);
+							DailyPuzzleCondition t27 = Read((DailyPuzzleCondition)null, source13);
 							ProtoBuf.ProtoReader.EndSubItem(t26, source13);
 							list_16.Add(t27);
 						}
@@ -2301,7 +2301,7 @@ namespace Data
 						{
 							List<SevenDayRewardPerDay> list_17 = list_617;
 							ProtoBuf.SubItemToken t28 = ProtoBuf.ProtoReader.StartSubItem(source14);
-							SevenDayRewardPerDay t29 = Read(null, source14);
+							SevenDayRewardPerDay t29 = Read((SevenDayRewardPerDay)null, source14);
 							ProtoBuf.ProtoReader.EndSubItem(t28, source14);
 							list_17.Add(t29);
 						}

@@ -1,0 +1,8 @@
+namespace Data
+{
+	public class AchievementContainer
+	{
+		public StringForArray[] descOfAction;
+		public AchievementElement[] actionArray;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Data
+{
+	public class AchievementElement
+	{
+		public string appleAchievementKey;
+		public string action;
+		public string parameter;
+	}
+}

@@ -1,0 +1,11 @@
+namespace Data
+{
+	public class DailyPuzzleCondition
+	{
+		public int difficulty;
+		public StringForArray[] packageNameArray;
+		public int unlockStarCount;
+		public string dailyPuzzleName;
+		public string dailyPuzzleDescription;
+	}
+}

@@ -1,0 +1,7 @@
+namespace Data
+{
+	public class FormulaBalance
+	{
+		public KeyValue[] keyValueArray;
+	}
+}

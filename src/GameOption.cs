@@ -1,0 +1,7 @@
+namespace Data
+{
+	public class GameOption
+	{
+		public string key;
+	}
+}

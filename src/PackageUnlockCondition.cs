@@ -1,0 +1,8 @@
+namespace Data
+{
+	public class PackageUnlockCondition
+	{
+		public int starCount;
+		public string unlockPackageName;
+	}
+}

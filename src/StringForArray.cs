@@ -1,0 +1,7 @@
+namespace Data
+{
+	public class StringForArray
+	{
+		public string str;
+	}
+}
