@@ -20,6 +20,130 @@ namespace Data
 			AssertSameData(root, model.Deserialize(stream, null, typeof(Root)));
 		}
 
+		[Fact]
+		public void WritesTheFixedFieldLayout()
+		{
+			Assert.Equal(new byte[] { 0xA2, 0x06, 0x01, 0x61 }, Bytes(new GameOption { key = "a" }));
+			Assert.Equal(new byte[] { 0x92, 0x03, 0x00 }, Bytes(new Package { levelArray = new Level[] { new Level() } }));
+			Assert.Equal(new byte[] { 0x15, 0x00, 0x00, 0xC0, 0x3F }, Bytes(new KeyValue { value = 1.5f }));
+			Assert.Equal(new byte[] { 0x2D, 0x00, 0x00, 0xC0, 0x3F }, Bytes(new Level { sumOfDistance = 1.5f }));
+			Assert.Equal(new byte[] { 0x0A, 0x03, 0xA2, 0x06, 0x00 }, Bytes(new Root { gameOption = new GameOption { key = "" } }));
+		}
+
+		[Fact]
+		public void AllDefaultObjectsWriteNothingAndReadBackAsObjects()
+		{
+			Type[] types = new Type[]
+			{
+				typeof(AchievementContainer), typeof(AchievementElement), typeof(DailyPuzzleCondition), typeof(DrawPoint),
+				typeof(EventNotification), typeof(FormulaBalance), typeof(GameOption), typeof(HintData), typeof(KeyValue),
+				typeof(Level), typeof(Package), typeof(PackageUnlockCondition), typeof(Root), typeof(SevenDayReward),
+				typeof(SevenDayRewardPerDay), typeof(StorePopupItem), typeof(StringForArray),
+			};
+			foreach (Type type in types)
+			{
+				Assert.Empty(Bytes(Activator.CreateInstance(type)));
+				Assert.IsType(type, model.Deserialize(new MemoryStream(), null, type));
+			}
+			Package package = Read<Package>(new byte[] { 0x92, 0x03, 0x00 });
+			Assert.NotNull(Assert.Single(package.levelArray));
+		}
+
+		[Fact]
+		public void DeserializeIntoExistingRootAppendsArraysAndMergesSections()
+		{
+			GameOption option = new GameOption { key = "old" };
+			Root root = new Root { gameOption = option, packageArray = new Package[] { new Package { packageName = "a" }, new Package { packageName = "b" } } };
+			Root data = new Root
+			{
+				gameOption = new GameOption { key = "new" },
+				packageArray = new Package[] { new Package { packageName = "c" }, new Package { packageName = "d" }, new Package { packageName = "e" } },
+			};
+
+			Assert.Same(root, Read(Bytes(data), root));
+			Assert.Same(option, root.gameOption);
+			Assert.Equal("new", option.key);
+			Assert.Equal(new string[] { "a", "b", "c", "d", "e" }, Array.ConvertAll(root.packageArray, p => p.packageName));
+
+			PackageUnlockCondition condition = new PackageUnlockCondition { starCount = 5, unlockPackageName = "kept" };
+			Package package = new Package { unlockCondition = condition };
+			Read(Bytes(new Package { unlockCondition = new PackageUnlockCondition { starCount = 7 } }), package);
+			Assert.Same(condition, package.unlockCondition);
+			Assert.Equal(7, condition.starCount);
+			Assert.Equal("kept", condition.unlockPackageName);
+		}
+
+		[Fact]
+		public void DeepCloneCopiesEveryMemberIntoNewObjects()
+		{
+			Root root = Full();
+
+			AssertSameData(root, model.DeepClone(root));
+		}
+
+		[Fact]
+		public void WritingASubclassThrowsAndNullElementsAreDropped()
+		{
+			Assert.Throws<InvalidOperationException>(() => Bytes(new SubLevel()));
+			Assert.Throws<InvalidOperationException>(() => Bytes(new Package { levelArray = new Level[] { new SubLevel() } }));
+
+			Package package = new Package { levelArray = new Level[] { new Level { key = "x" }, null, new Level { key = "z" } } };
+			Package read = Read<Package>(Bytes(package));
+			Assert.Equal(new string[] { "x", "z" }, Array.ConvertAll(read.levelArray, l => l.key));
+		}
+
+		[Fact]
+		public void ReadsPackedIntsAndSkipsUnknownFields()
+		{
+			byte[] minusOne = { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x01 };
+			byte[] packed = Concat(new byte[] { 0x12, 0x0C, 0x03 }, minusOne, new byte[] { 0x00 });
+			byte[] unpacked = Bytes(new DrawPoint { drawPointArray = new int[] { 3, -1, 0 } });
+			Assert.Equal(Concat(new byte[] { 0x10, 0x03, 0x10 }, minusOne, new byte[] { 0x10, 0x00 }), unpacked);
+			Assert.Equal(new int[] { 3, -1, 0 }, Read<DrawPoint>(packed).drawPointArray);
+			Assert.Equal(new int[] { 3, -1, 0 }, Read<DrawPoint>(unpacked).drawPointArray);
+
+			// Root: field 99, then a Package whose condition holds field 1 and whose Level holds
+			// field 4, then the game option.
+			Root root = Read<Root>(new byte[]
+			{
+				0x9A, 0x06, 0x02, 0xAA, 0xBB,
+				0x12, 0x0F, 0x2A, 0x04, 0x08, 0x01, 0x10, 0x03, 0x92, 0x03, 0x06, 0x08, 0x07, 0x20, 0x05, 0x18, 0x09,
+				0x0A, 0x04, 0xA2, 0x06, 0x01, 0x6B,
+			});
+			Package package = Assert.Single(root.packageArray);
+			Assert.Equal(3, package.unlockCondition.starCount);
+			Level level = Assert.Single(package.levelArray);
+			Assert.Equal(7, level.levelIndex);
+			Assert.Equal(9, level.width);
+			Assert.Equal("k", root.gameOption.key);
+		}
+
+		private class SubLevel : Level
+		{
+		}
+
+		private byte[] Bytes(object value)
+		{
+			MemoryStream stream = new MemoryStream();
+			model.Serialize(stream, value);
+			return stream.ToArray();
+		}
+
+		private T Read<T>(byte[] data, T into = null) where T : class
+		{
+			return (T)model.Deserialize(new MemoryStream(data), into, typeof(T));
+		}
+
+		private static byte[] Concat(params byte[][] parts)
+		{
+			MemoryStream stream = new MemoryStream();
+			foreach (byte[] part in parts)
+			{
+				stream.Write(part, 0, part.Length);
+			}
+			return stream.ToArray();
+		}
+
 		/// <summary>
 		/// A Root in which every member of all 17 Data types holds a value other than its default.
 		/// </summary>
