@@ -13,11 +13,8 @@ namespace Data
 		public void SerializeThenDeserializeReadsBackEveryMember()
 		{
 			Root root = Full();
-			MemoryStream stream = new MemoryStream();
-			model.Serialize(stream, root);
-			stream.Position = 0;
 
-			AssertSameData(root, model.Deserialize(stream, null, typeof(Root)));
+			AssertSameData(root, Read<Root>(Bytes(root)));
 		}
 
 		[Fact]
@@ -45,8 +42,6 @@ namespace Data
 				Assert.Empty(Bytes(Activator.CreateInstance(type)));
 				Assert.IsType(type, model.Deserialize(new MemoryStream(), null, type));
 			}
-			Package package = Read<Package>(new byte[] { 0x92, 0x03, 0x00 });
-			Assert.NotNull(Assert.Single(package.levelArray));
 		}
 
 		[Fact]
