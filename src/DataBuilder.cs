@@ -1581,7 +1581,7 @@ namespace Data
 					{
 						continue;
 					}
-					// Levels use field 50, which needs a one-byte header: (50 << 3) | 2 = 402, a
+					// Levels use field 50, which needs a two-byte header: (50 << 3) | 2 = 402, a
 					// two-byte varint 0x92 0x03.
 					ProtoBuf.ProtoWriter.WriteFieldHeader(50, ProtoBuf.WireType.String, output11);
 					ProtoBuf.SubItemToken writeToken142 = ProtoBuf.ProtoWriter.StartSubItem(element141, output11);
