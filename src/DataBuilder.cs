@@ -86,32 +86,28 @@ namespace Data
 						// into an object that has 2 entries and reading 3 more gives 5, not 3.
 						StringForArray[] oldArray2 = input2.descOfAction;
 						List<StringForArray> list_61 = new List<StringForArray>();
-						int field_1 = source0.FieldNumber;
 						// Consumes the whole run of consecutive field-1 entries in one pass.
 						// TryReadFieldHeader only advances when the next header has the same
 						// number, so any other field ends the run.
 						do
 						{
-							List<StringForArray> list_5 = list_61;
 							ProtoBuf.SubItemToken t4 = ProtoBuf.ProtoReader.StartSubItem(source0);
 							// Each element is read into a new object, never into an existing
 							// element of the old array.
 							StringForArray t2 = Read((StringForArray)null, source0);
 							ProtoBuf.ProtoReader.EndSubItem(t4, source0);
-							list_5.Add(t2);
+							list_61.Add(t2);
 						}
-						while (source0.TryReadFieldHeader(field_1));
+						while (source0.TryReadFieldHeader(num0));
 						int oldArray_123;
-						StringForArray[] oldArray_113 = oldArray2;
 						if (oldArray2 == null)
 						{
 							oldArray_123 = 0;
 						}
 						else
 						{
-							oldArray_123 = oldArray_113.Length;
+							oldArray_123 = oldArray2.Length;
 						}
-						field_1 = oldArray_123;
 						// Builds a new array sized old length plus new count, for example 2 old
 						// plus 3 read gives 5. Old entries go at 0..1 and new ones at 2..4. If the
 						// same field reappears later in the stream, after other fields, this block
@@ -119,11 +115,11 @@ namespace Data
 						StringForArray[] newArray3 = new StringForArray[oldArray_123 + list_61.Count];
 						// Skipped when there was no old array, so a null oldArray2 is never
 						// dereferenced.
-						if (field_1 != 0)
+						if (oldArray_123 != 0)
 						{
 							oldArray2.CopyTo(newArray3, 0);
 						}
-						list_61.CopyTo(newArray3, field_1);
+						list_61.CopyTo(newArray3, oldArray_123);
 						input2.descOfAction = newArray3;
 						continue;
 					}
@@ -137,33 +133,29 @@ namespace Data
 						}
 						AchievementElement[] oldArray3 = input2.actionArray;
 						List<AchievementElement> list_62 = new List<AchievementElement>();
-						int field_2 = source0.FieldNumber;
 						do
 						{
-							List<AchievementElement> list_6 = list_62;
 							ProtoBuf.SubItemToken t5 = ProtoBuf.ProtoReader.StartSubItem(source0);
 							AchievementElement t6 = Read((AchievementElement)null, source0);
 							ProtoBuf.ProtoReader.EndSubItem(t5, source0);
-							list_6.Add(t6);
+							list_62.Add(t6);
 						}
-						while (source0.TryReadFieldHeader(field_2));
+						while (source0.TryReadFieldHeader(num0));
 						int oldArray_128;
-						AchievementElement[] oldArray_118 = oldArray3;
 						if (oldArray3 == null)
 						{
 							oldArray_128 = 0;
 						}
 						else
 						{
-							oldArray_128 = oldArray_118.Length;
+							oldArray_128 = oldArray3.Length;
 						}
-						field_2 = oldArray_128;
 						AchievementElement[] newArray4 = new AchievementElement[oldArray_128 + list_62.Count];
-						if (field_2 != 0)
+						if (oldArray_128 != 0)
 						{
 							oldArray3.CopyTo(newArray4, 0);
 						}
-						list_62.CopyTo(newArray4, field_2);
+						list_62.CopyTo(newArray4, oldArray_128);
 						input2.actionArray = newArray4;
 						continue;
 					}
@@ -373,8 +365,7 @@ namespace Data
 						}
 						// Negative values round-trip because ReadInt32 takes the low 32 bits of
 						// the ten-byte varint that WriteInt32 emits.
-						int tempValue59 = source2.ReadInt32();
-						input58.difficulty = tempValue59;
+						input58.difficulty = source2.ReadInt32();
 						continue;
 					}
 					case 2:
@@ -387,33 +378,29 @@ namespace Data
 						}
 						StringForArray[] oldArray4 = input58.packageNameArray;
 						List<StringForArray> list_63 = new List<StringForArray>();
-						int field_3 = source2.FieldNumber;
 						do
 						{
-							List<StringForArray> list_7 = list_63;
 							ProtoBuf.SubItemToken t7 = ProtoBuf.ProtoReader.StartSubItem(source2);
 							StringForArray t8 = Read((StringForArray)null, source2);
 							ProtoBuf.ProtoReader.EndSubItem(t7, source2);
-							list_7.Add(t8);
+							list_63.Add(t8);
 						}
-						while (source2.TryReadFieldHeader(field_3));
+						while (source2.TryReadFieldHeader(num2));
 						int oldArray_168;
-						StringForArray[] oldArray_158 = oldArray4;
 						if (oldArray4 == null)
 						{
 							oldArray_168 = 0;
 						}
 						else
 						{
-							oldArray_168 = oldArray_158.Length;
+							oldArray_168 = oldArray4.Length;
 						}
-						field_3 = oldArray_168;
 						StringForArray[] newArray5 = new StringForArray[oldArray_168 + list_63.Count];
-						if (field_3 != 0)
+						if (oldArray_168 != 0)
 						{
 							oldArray4.CopyTo(newArray5, 0);
 						}
-						list_63.CopyTo(newArray5, field_3);
+						list_63.CopyTo(newArray5, oldArray_168);
 						input58.packageNameArray = newArray5;
 						continue;
 					}
@@ -425,8 +412,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj12, source2);
 							input58 = obj12;
 						}
-						int tempValue60 = source2.ReadInt32();
-						input58.unlockStarCount = tempValue60;
+						input58.unlockStarCount = source2.ReadInt32();
 						continue;
 					}
 					case 4:
@@ -525,8 +511,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj17, source3);
 							input66 = obj17;
 						}
-						int tempValue67 = source3.ReadInt32();
-						input66.value = tempValue67;
+						input66.value = source3.ReadInt32();
 						continue;
 					}
 					case 2:
@@ -538,19 +523,17 @@ namespace Data
 							input66 = obj18;
 						}
 						int[] oldArray5 = input66.drawPointArray;
-						int[] newArray6;
 						List<int> list_65 = new List<int>();
 						// Accepts both the unpacked form that Write produces and the packed form,
 						// where all ints sit in one length-delimited block. Data from either
 						// encoding reads back the same.
 						if (source3.WireType != ProtoBuf.WireType.String)
 						{
-							int field_4 = source3.FieldNumber;
 							do
 							{
 								list_65.Add(source3.ReadInt32());
 							}
-							while (source3.TryReadFieldHeader(field_4));
+							while (source3.TryReadFieldHeader(num3));
 						}
 						else
 						{
@@ -565,24 +548,22 @@ namespace Data
 							ProtoBuf.ProtoReader.EndSubItem(t9, source3);
 						}
 						int oldArray_183;
-						int[] oldArray_173 = oldArray5;
 						if (oldArray5 == null)
 						{
 							oldArray_183 = 0;
 						}
 						else
 						{
-							oldArray_183 = oldArray_173.Length;
+							oldArray_183 = oldArray5.Length;
 						}
-						int field_5 = oldArray_183;
 						// Appends to the existing ints, for example [1,2] plus read [3] gives
 						// [1,2,3].
 						int[] newArray7 = new int[oldArray_183 + list_65.Count];
-						if (field_5 != 0)
+						if (oldArray_183 != 0)
 						{
 							oldArray5.CopyTo(newArray7, 0);
 						}
-						list_65.CopyTo(newArray7, field_5);
+						list_65.CopyTo(newArray7, oldArray_183);
 						input66.drawPointArray = newArray7;
 						continue;
 					}
@@ -702,8 +683,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj23, source4);
 							input81 = obj23;
 						}
-						int tempValue84 = source4.ReadInt32();
-						input81.itemCount = tempValue84;
+						input81.itemCount = source4.ReadInt32();
 						continue;
 					}
 					case 4:
@@ -760,8 +740,7 @@ namespace Data
 							input81 = obj27;
 						}
 						// Any nonzero varint reads as true.
-						bool tempValue88 = source4.ReadBoolean();
-						input81.isAndroid = tempValue88;
+						input81.isAndroid = source4.ReadBoolean();
 						continue;
 					}
 					default:
@@ -829,33 +808,29 @@ namespace Data
 						}
 						KeyValue[] oldArray6 = input95.keyValueArray;
 						List<KeyValue> list_66 = new List<KeyValue>();
-						int field_6 = source5.FieldNumber;
 						do
 						{
-							List<KeyValue> list_8 = list_66;
 							ProtoBuf.SubItemToken t10 = ProtoBuf.ProtoReader.StartSubItem(source5);
 							KeyValue t11 = Read((KeyValue)null, source5);
 							ProtoBuf.ProtoReader.EndSubItem(t10, source5);
-							list_8.Add(t11);
+							list_66.Add(t11);
 						}
-						while (source5.TryReadFieldHeader(field_6));
+						while (source5.TryReadFieldHeader(num5));
 						int oldArray_227;
-						KeyValue[] oldArray_217 = oldArray6;
 						if (oldArray6 == null)
 						{
 							oldArray_227 = 0;
 						}
 						else
 						{
-							oldArray_227 = oldArray_217.Length;
+							oldArray_227 = oldArray6.Length;
 						}
-						field_6 = oldArray_227;
 						KeyValue[] newArray8 = new KeyValue[oldArray_227 + list_66.Count];
-						if (field_6 != 0)
+						if (oldArray_227 != 0)
 						{
 							oldArray6.CopyTo(newArray8, 0);
 						}
-						list_66.CopyTo(newArray8, field_6);
+						list_66.CopyTo(newArray8, oldArray_227);
 						input95.keyValueArray = newArray8;
 						continue;
 					}
@@ -991,8 +966,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj37, source8);
 							input102 = obj37;
 						}
-						int tempValue103 = source8.ReadInt32();
-						input102.srcDotIndex1 = tempValue103;
+						input102.srcDotIndex1 = source8.ReadInt32();
 						continue;
 					}
 					case 2:
@@ -1003,8 +977,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj38, source8);
 							input102 = obj38;
 						}
-						int tempValue104 = source8.ReadInt32();
-						input102.srcDotIndex2 = tempValue104;
+						input102.srcDotIndex2 = source8.ReadInt32();
 						continue;
 					}
 					case 3:
@@ -1015,8 +988,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj39, source8);
 							input102 = obj39;
 						}
-						int tempValue105 = source8.ReadInt32();
-						input102.dstDotIndex = tempValue105;
+						input102.dstDotIndex = source8.ReadInt32();
 						continue;
 					}
 					default:
@@ -1101,8 +1073,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj42, source9);
 							input110 = obj42;
 						}
-						int tempValue111 = source9.ReadInt32();
-						input110.key = tempValue111;
+						input110.key = source9.ReadInt32();
 						continue;
 					}
 					case 2:
@@ -1113,8 +1084,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj43, source9);
 							input110 = obj43;
 						}
-						float tempValue112 = source9.ReadSingle();
-						input110.value = tempValue112;
+						input110.value = source9.ReadSingle();
 						continue;
 					}
 					case 3:
@@ -1300,8 +1270,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj49, source10);
 							input126 = obj49;
 						}
-						int tempValue127 = source10.ReadInt32();
-						input126.levelIndex = tempValue127;
+						input126.levelIndex = source10.ReadInt32();
 						continue;
 					}
 					case 2:
@@ -1312,8 +1281,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj50, source10);
 							input126 = obj50;
 						}
-						int tempValue128 = source10.ReadInt32();
-						input126.height = tempValue128;
+						input126.height = source10.ReadInt32();
 						continue;
 					}
 					case 3:
@@ -1324,8 +1292,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj51, source10);
 							input126 = obj51;
 						}
-						int tempValue129 = source10.ReadInt32();
-						input126.width = tempValue129;
+						input126.width = source10.ReadInt32();
 						continue;
 					}
 					// The case labels jump from 3 to 5 to match Write. A field numbered 4 goes to
@@ -1338,8 +1305,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj52, source10);
 							input126 = obj52;
 						}
-						float tempValue130 = source10.ReadSingle();
-						input126.sumOfDistance = tempValue130;
+						input126.sumOfDistance = source10.ReadSingle();
 						continue;
 					}
 					case 6:
@@ -1350,8 +1316,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj53, source10);
 							input126 = obj53;
 						}
-						float tempValue131 = source10.ReadSingle();
-						input126.sumOfArea = tempValue131;
+						input126.sumOfArea = source10.ReadSingle();
 						continue;
 					}
 					case 7:
@@ -1364,33 +1329,29 @@ namespace Data
 						}
 						DrawPoint[] oldArray7 = input126.startPointArray;
 						List<DrawPoint> list_67 = new List<DrawPoint>();
-						int field_7 = source10.FieldNumber;
 						do
 						{
-							List<DrawPoint> list_9 = list_67;
 							ProtoBuf.SubItemToken t12 = ProtoBuf.ProtoReader.StartSubItem(source10);
 							DrawPoint t13 = Read((DrawPoint)null, source10);
 							ProtoBuf.ProtoReader.EndSubItem(t12, source10);
-							list_9.Add(t13);
+							list_67.Add(t13);
 						}
-						while (source10.TryReadFieldHeader(field_7));
+						while (source10.TryReadFieldHeader(num9));
 						int oldArray_367;
-						DrawPoint[] oldArray_357 = oldArray7;
 						if (oldArray7 == null)
 						{
 							oldArray_367 = 0;
 						}
 						else
 						{
-							oldArray_367 = oldArray_357.Length;
+							oldArray_367 = oldArray7.Length;
 						}
-						field_7 = oldArray_367;
 						DrawPoint[] newArray9 = new DrawPoint[oldArray_367 + list_67.Count];
-						if (field_7 != 0)
+						if (oldArray_367 != 0)
 						{
 							oldArray7.CopyTo(newArray9, 0);
 						}
-						list_67.CopyTo(newArray9, field_7);
+						list_67.CopyTo(newArray9, oldArray_367);
 						input126.startPointArray = newArray9;
 						continue;
 					}
@@ -1404,33 +1365,29 @@ namespace Data
 						}
 						DrawPoint[] oldArray8 = input126.answerPointArray;
 						List<DrawPoint> list_68 = new List<DrawPoint>();
-						int field_8 = source10.FieldNumber;
 						do
 						{
-							List<DrawPoint> list_10 = list_68;
 							ProtoBuf.SubItemToken t14 = ProtoBuf.ProtoReader.StartSubItem(source10);
 							DrawPoint t15 = Read((DrawPoint)null, source10);
 							ProtoBuf.ProtoReader.EndSubItem(t14, source10);
-							list_10.Add(t15);
+							list_68.Add(t15);
 						}
-						while (source10.TryReadFieldHeader(field_8));
+						while (source10.TryReadFieldHeader(num9));
 						int oldArray_372;
-						DrawPoint[] oldArray_362 = oldArray8;
 						if (oldArray8 == null)
 						{
 							oldArray_372 = 0;
 						}
 						else
 						{
-							oldArray_372 = oldArray_362.Length;
+							oldArray_372 = oldArray8.Length;
 						}
-						field_8 = oldArray_372;
 						DrawPoint[] newArray10 = new DrawPoint[oldArray_372 + list_68.Count];
-						if (field_8 != 0)
+						if (oldArray_372 != 0)
 						{
 							oldArray8.CopyTo(newArray10, 0);
 						}
-						list_68.CopyTo(newArray10, field_8);
+						list_68.CopyTo(newArray10, oldArray_372);
 						input126.answerPointArray = newArray10;
 						continue;
 					}
@@ -1444,33 +1401,29 @@ namespace Data
 						}
 						HintData[] oldArray9 = input126.hintDataArray;
 						List<HintData> list_69 = new List<HintData>();
-						int field_9 = source10.FieldNumber;
 						do
 						{
-							List<HintData> list_11 = list_69;
 							ProtoBuf.SubItemToken t16 = ProtoBuf.ProtoReader.StartSubItem(source10);
 							HintData t17 = Read((HintData)null, source10);
 							ProtoBuf.ProtoReader.EndSubItem(t16, source10);
-							list_11.Add(t17);
+							list_69.Add(t17);
 						}
-						while (source10.TryReadFieldHeader(field_9));
+						while (source10.TryReadFieldHeader(num9));
 						int oldArray_377;
-						HintData[] oldArray_367 = oldArray9;
 						if (oldArray9 == null)
 						{
 							oldArray_377 = 0;
 						}
 						else
 						{
-							oldArray_377 = oldArray_367.Length;
+							oldArray_377 = oldArray9.Length;
 						}
-						field_9 = oldArray_377;
 						HintData[] newArray11 = new HintData[oldArray_377 + list_69.Count];
-						if (field_9 != 0)
+						if (oldArray_377 != 0)
 						{
 							oldArray9.CopyTo(newArray11, 0);
 						}
-						list_69.CopyTo(newArray11, field_9);
+						list_69.CopyTo(newArray11, oldArray_377);
 						input126.hintDataArray = newArray11;
 						continue;
 					}
@@ -1482,8 +1435,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj57, source10);
 							input126 = obj57;
 						}
-						bool tempValue132 = source10.ReadBoolean();
-						input126.canBeReceivedGift = tempValue132;
+						input126.canBeReceivedGift = source10.ReadBoolean();
 						continue;
 					}
 					case 11:
@@ -1494,8 +1446,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj58, source10);
 							input126 = obj58;
 						}
-						int tempValue133 = source10.ReadInt32();
-						input126.artLevelProperty = tempValue133;
+						input126.artLevelProperty = source10.ReadInt32();
 						continue;
 					}
 					case 100:
@@ -1626,8 +1577,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj63, source11);
 							input146 = obj63;
 						}
-						int tempValue148 = source11.ReadInt32();
-						input146.page = tempValue148;
+						input146.page = source11.ReadInt32();
 						continue;
 					}
 					case 3:
@@ -1653,8 +1603,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj65, source11);
 							input146 = obj65;
 						}
-						bool tempValue150 = source11.ReadBoolean();
-						input146.listedOnPackageScene = tempValue150;
+						input146.listedOnPackageScene = source11.ReadBoolean();
 						continue;
 					}
 					case 5:
@@ -1668,12 +1617,9 @@ namespace Data
 						// Unlike array elements, the nested condition is read into the existing
 						// instance when there is one. A second field-5 occurrence merges into the
 						// first instead of replacing it.
-						PackageUnlockCondition tempValue151;
-						PackageUnlockCondition tempValue152 = input146.unlockCondition;
 						ProtoBuf.SubItemToken token22 = ProtoBuf.ProtoReader.StartSubItem(source11);
-						PackageUnlockCondition obj67 = Read(tempValue152, source11);
+						PackageUnlockCondition tempValue151 = Read(input146.unlockCondition, source11);
 						ProtoBuf.ProtoReader.EndSubItem(token22, source11);
-						tempValue151 = obj67;
 						// Read never returns null, so this assignment always happens. The check
 						// only guards the assignment.
 						if (tempValue151 != null)
@@ -1692,33 +1638,29 @@ namespace Data
 						}
 						Level[] oldArray10 = input146.levelArray;
 						List<Level> list_612 = new List<Level>();
-						int field_10 = source11.FieldNumber;
 						do
 						{
-							List<Level> list_12 = list_612;
 							ProtoBuf.SubItemToken t18 = ProtoBuf.ProtoReader.StartSubItem(source11);
 							Level t19 = Read((Level)null, source11);
 							ProtoBuf.ProtoReader.EndSubItem(t18, source11);
-							list_12.Add(t19);
+							list_612.Add(t19);
 						}
-						while (source11.TryReadFieldHeader(field_10));
+						while (source11.TryReadFieldHeader(num10));
 						int oldArray_417;
-						Level[] oldArray_407 = oldArray10;
 						if (oldArray10 == null)
 						{
 							oldArray_417 = 0;
 						}
 						else
 						{
-							oldArray_417 = oldArray_407.Length;
+							oldArray_417 = oldArray10.Length;
 						}
-						field_10 = oldArray_417;
 						Level[] newArray12 = new Level[oldArray_417 + list_612.Count];
-						if (field_10 != 0)
+						if (oldArray_417 != 0)
 						{
 							oldArray10.CopyTo(newArray12, 0);
 						}
-						list_612.CopyTo(newArray12, field_10);
+						list_612.CopyTo(newArray12, oldArray_417);
 						input146.levelArray = newArray12;
 						continue;
 					}
@@ -1802,8 +1744,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj72, source12);
 							input157 = obj72;
 						}
-						int tempValue158 = source12.ReadInt32();
-						input157.starCount = tempValue158;
+						input157.starCount = source12.ReadInt32();
 						continue;
 					}
 					case 3:
@@ -1972,12 +1913,9 @@ namespace Data
 						// The current gameOption is passed in so that its fields are merged rather
 						// than replaced. A second field-1 block in the stream updates the same
 						// object.
-						GameOption tempValue192;
-						GameOption tempValue193 = input191.gameOption;
 						ProtoBuf.SubItemToken token37 = ProtoBuf.ProtoReader.StartSubItem(source13);
-						GameOption obj77 = Read(tempValue193, source13);
+						GameOption tempValue192 = Read(input191.gameOption, source13);
 						ProtoBuf.ProtoReader.EndSubItem(token37, source13);
-						tempValue192 = obj77;
 						if (tempValue192 != null)
 						{
 							input191.gameOption = tempValue192;
@@ -1994,33 +1932,29 @@ namespace Data
 						}
 						Package[] oldArray13 = input191.packageArray;
 						List<Package> list_613 = new List<Package>();
-						int field_13 = source13.FieldNumber;
 						do
 						{
-							List<Package> list_13 = list_613;
 							ProtoBuf.SubItemToken t20 = ProtoBuf.ProtoReader.StartSubItem(source13);
 							Package t21 = Read((Package)null, source13);
 							ProtoBuf.ProtoReader.EndSubItem(t20, source13);
-							list_13.Add(t21);
+							list_613.Add(t21);
 						}
-						while (source13.TryReadFieldHeader(field_13));
+						while (source13.TryReadFieldHeader(num12));
 						int oldArray_447;
-						Package[] oldArray_437 = oldArray13;
 						if (oldArray13 == null)
 						{
 							oldArray_447 = 0;
 						}
 						else
 						{
-							oldArray_447 = oldArray_437.Length;
+							oldArray_447 = oldArray13.Length;
 						}
-						field_13 = oldArray_447;
 						Package[] newArray13 = new Package[oldArray_447 + list_613.Count];
-						if (field_13 != 0)
+						if (oldArray_447 != 0)
 						{
 							oldArray13.CopyTo(newArray13, 0);
 						}
-						list_613.CopyTo(newArray13, field_13);
+						list_613.CopyTo(newArray13, oldArray_447);
 						input191.packageArray = newArray13;
 						continue;
 					}
@@ -2032,12 +1966,9 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj79, source13);
 							input191 = obj79;
 						}
-						FormulaBalance tempValue194;
-						FormulaBalance tempValue195 = input191.formulaBalance;
 						ProtoBuf.SubItemToken token38 = ProtoBuf.ProtoReader.StartSubItem(source13);
-						FormulaBalance obj80 = Read(tempValue195, source13);
+						FormulaBalance tempValue194 = Read(input191.formulaBalance, source13);
 						ProtoBuf.ProtoReader.EndSubItem(token38, source13);
-						tempValue194 = obj80;
 						if (tempValue194 != null)
 						{
 							input191.formulaBalance = tempValue194;
@@ -2052,12 +1983,9 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj81, source13);
 							input191 = obj81;
 						}
-						SevenDayReward tempValue196;
-						SevenDayReward tempValue197 = input191.sevenDayReward;
 						ProtoBuf.SubItemToken token39 = ProtoBuf.ProtoReader.StartSubItem(source13);
-						SevenDayReward obj82 = Read(tempValue197, source13);
+						SevenDayReward tempValue196 = Read(input191.sevenDayReward, source13);
 						ProtoBuf.ProtoReader.EndSubItem(token39, source13);
-						tempValue196 = obj82;
 						if (tempValue196 != null)
 						{
 							input191.sevenDayReward = tempValue196;
@@ -2074,33 +2002,29 @@ namespace Data
 						}
 						StorePopupItem[] oldArray14 = input191.storePopupItemArray;
 						List<StorePopupItem> list_614 = new List<StorePopupItem>();
-						int field_14 = source13.FieldNumber;
 						do
 						{
-							List<StorePopupItem> list_14 = list_614;
 							ProtoBuf.SubItemToken t22 = ProtoBuf.ProtoReader.StartSubItem(source13);
 							StorePopupItem t23 = Read((StorePopupItem)null, source13);
 							ProtoBuf.ProtoReader.EndSubItem(t22, source13);
-							list_14.Add(t23);
+							list_614.Add(t23);
 						}
-						while (source13.TryReadFieldHeader(field_14));
+						while (source13.TryReadFieldHeader(num12));
 						int oldArray_477;
-						StorePopupItem[] oldArray_467 = oldArray14;
 						if (oldArray14 == null)
 						{
 							oldArray_477 = 0;
 						}
 						else
 						{
-							oldArray_477 = oldArray_467.Length;
+							oldArray_477 = oldArray14.Length;
 						}
-						field_14 = oldArray_477;
 						StorePopupItem[] newArray14 = new StorePopupItem[oldArray_477 + list_614.Count];
-						if (field_14 != 0)
+						if (oldArray_477 != 0)
 						{
 							oldArray14.CopyTo(newArray14, 0);
 						}
-						list_614.CopyTo(newArray14, field_14);
+						list_614.CopyTo(newArray14, oldArray_477);
 						input191.storePopupItemArray = newArray14;
 						continue;
 					}
@@ -2114,33 +2038,29 @@ namespace Data
 						}
 						EventNotification[] oldArray15 = input191.eventNotificationArray;
 						List<EventNotification> list_615 = new List<EventNotification>();
-						int field_15 = source13.FieldNumber;
 						do
 						{
-							List<EventNotification> list_15 = list_615;
 							ProtoBuf.SubItemToken t24 = ProtoBuf.ProtoReader.StartSubItem(source13);
 							EventNotification t25 = Read((EventNotification)null, source13);
 							ProtoBuf.ProtoReader.EndSubItem(t24, source13);
-							list_15.Add(t25);
+							list_615.Add(t25);
 						}
-						while (source13.TryReadFieldHeader(field_15));
+						while (source13.TryReadFieldHeader(num12));
 						int oldArray_487;
-						EventNotification[] oldArray_477 = oldArray15;
 						if (oldArray15 == null)
 						{
 							oldArray_487 = 0;
 						}
 						else
 						{
-							oldArray_487 = oldArray_477.Length;
+							oldArray_487 = oldArray15.Length;
 						}
-						field_15 = oldArray_487;
 						EventNotification[] newArray15 = new EventNotification[oldArray_487 + list_615.Count];
-						if (field_15 != 0)
+						if (oldArray_487 != 0)
 						{
 							oldArray15.CopyTo(newArray15, 0);
 						}
-						list_615.CopyTo(newArray15, field_15);
+						list_615.CopyTo(newArray15, oldArray_487);
 						input191.eventNotificationArray = newArray15;
 						continue;
 					}
@@ -2154,33 +2074,29 @@ namespace Data
 						}
 						DailyPuzzleCondition[] oldArray16 = input191.dailyPuzzle;
 						List<DailyPuzzleCondition> list_616 = new List<DailyPuzzleCondition>();
-						int field_16 = source13.FieldNumber;
 						do
 						{
-							List<DailyPuzzleCondition> list_16 = list_616;
 							ProtoBuf.SubItemToken t26 = ProtoBuf.ProtoReader.StartSubItem(source13);
 							DailyPuzzleCondition t27 = Read((DailyPuzzleCondition)null, source13);
 							ProtoBuf.ProtoReader.EndSubItem(t26, source13);
-							list_16.Add(t27);
+							list_616.Add(t27);
 						}
-						while (source13.TryReadFieldHeader(field_16));
+						while (source13.TryReadFieldHeader(num12));
 						int oldArray_497;
-						DailyPuzzleCondition[] oldArray_487 = oldArray16;
 						if (oldArray16 == null)
 						{
 							oldArray_497 = 0;
 						}
 						else
 						{
-							oldArray_497 = oldArray_487.Length;
+							oldArray_497 = oldArray16.Length;
 						}
-						field_16 = oldArray_497;
 						DailyPuzzleCondition[] newArray16 = new DailyPuzzleCondition[oldArray_497 + list_616.Count];
-						if (field_16 != 0)
+						if (oldArray_497 != 0)
 						{
 							oldArray16.CopyTo(newArray16, 0);
 						}
-						list_616.CopyTo(newArray16, field_16);
+						list_616.CopyTo(newArray16, oldArray_497);
 						input191.dailyPuzzle = newArray16;
 						continue;
 					}
@@ -2192,12 +2108,9 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj86, source13);
 							input191 = obj86;
 						}
-						AchievementContainer tempValue198;
-						AchievementContainer tempValue199 = input191.achievement;
 						ProtoBuf.SubItemToken token40 = ProtoBuf.ProtoReader.StartSubItem(source13);
-						AchievementContainer obj87 = Read(tempValue199, source13);
+						AchievementContainer tempValue198 = Read(input191.achievement, source13);
 						ProtoBuf.ProtoReader.EndSubItem(token40, source13);
-						tempValue198 = obj87;
 						if (tempValue198 != null)
 						{
 							input191.achievement = tempValue198;
@@ -2214,12 +2127,9 @@ namespace Data
 						}
 						// Reads into the existing leaderboard container, so its descOfAction and
 						// actionArray entries are appended to, as in AchievementContainer.Read.
-						AchievementContainer tempValue200;
-						AchievementContainer tempValue201 = input191.leaderboard;
 						ProtoBuf.SubItemToken token42 = ProtoBuf.ProtoReader.StartSubItem(source13);
-						AchievementContainer obj89 = Read(tempValue201, source13);
+						AchievementContainer tempValue200 = Read(input191.leaderboard, source13);
 						ProtoBuf.ProtoReader.EndSubItem(token42, source13);
-						tempValue200 = obj89;
 						if (tempValue200 != null)
 						{
 							input191.leaderboard = tempValue200;
@@ -2296,33 +2206,29 @@ namespace Data
 						}
 						SevenDayRewardPerDay[] oldArray17 = input209.rewardArray;
 						List<SevenDayRewardPerDay> list_617 = new List<SevenDayRewardPerDay>();
-						int field_17 = source14.FieldNumber;
 						do
 						{
-							List<SevenDayRewardPerDay> list_17 = list_617;
 							ProtoBuf.SubItemToken t28 = ProtoBuf.ProtoReader.StartSubItem(source14);
 							SevenDayRewardPerDay t29 = Read((SevenDayRewardPerDay)null, source14);
 							ProtoBuf.ProtoReader.EndSubItem(t28, source14);
-							list_17.Add(t29);
+							list_617.Add(t29);
 						}
-						while (source14.TryReadFieldHeader(field_17));
+						while (source14.TryReadFieldHeader(num13));
 						int oldArray_522;
-						SevenDayRewardPerDay[] oldArray_512 = oldArray17;
 						if (oldArray17 == null)
 						{
 							oldArray_522 = 0;
 						}
 						else
 						{
-							oldArray_522 = oldArray_512.Length;
+							oldArray_522 = oldArray17.Length;
 						}
-						field_17 = oldArray_522;
 						SevenDayRewardPerDay[] newArray17 = new SevenDayRewardPerDay[oldArray_522 + list_617.Count];
-						if (field_17 != 0)
+						if (oldArray_522 != 0)
 						{
 							oldArray17.CopyTo(newArray17, 0);
 						}
-						list_617.CopyTo(newArray17, field_17);
+						list_617.CopyTo(newArray17, oldArray_522);
 						input209.rewardArray = newArray17;
 						continue;
 					}
@@ -2416,8 +2322,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj96, source15);
 							input216 = obj96;
 						}
-						int tempValue218 = source15.ReadInt32();
-						input216.itemCount = tempValue218;
+						input216.itemCount = source15.ReadInt32();
 						continue;
 					}
 					case 3:
@@ -2545,8 +2450,7 @@ namespace Data
 							ProtoBuf.ProtoReader.NoteObject(obj103, source16);
 							input227 = obj103;
 						}
-						int tempValue229 = source16.ReadInt32();
-						input227.itemType = tempValue229;
+						input227.itemType = source16.ReadInt32();
 						continue;
 					}
 					case 3:
